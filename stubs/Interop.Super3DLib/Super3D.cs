@@ -6,7 +6,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
-using System.Linq;
 using System.Xml;
 using System.Xml.Linq;
 
@@ -50,9 +49,6 @@ namespace Super3DLib
 
     public class Super3D : _DSuper3D
     {
-        private static readonly Point3D FirstCenter = new Point3D(0, 0, 0);
-        private static readonly Camera FirstCamera = new Camera(1000, 0, 0, 0);
-
         public object Workspace;
         public string OpenName;
         public float VisAngle;
@@ -87,14 +83,19 @@ namespace Super3DLib
         public so3DTrackingLayer TrackingLayer3D { get; set; }
         public soFog Fog { get; set; }
         public soLights Lights { get; set; }
-        public soCamera Camera { get; set; } = FirstCamera;
+        public soCamera Camera { get; set; }
         public uint LightColor { get; set; }
-        public SuperMapLib.soPoint3D CenterPosition { get; set; } = FirstCenter;
+        public SuperMapLib.soPoint3D CenterPosition { get; set; }
         public double Xscale { get; set; } = 1;
         public double Yscale { get; set; } = 1;
         public double Zscale { get; set; } = 1;
         public seSceneRenderMode RenderMode { get; set; }
         public bool FlyLoopEnable { get; set; }
+
+        public Super3D()
+        {
+            RestoreScene();
+        }
 
         private Point3D Center
         {
@@ -240,14 +241,14 @@ namespace Super3DLib
             {
                 return false;
             }
-            CenterPosition = points.Last();
+            CenterPosition = points[points.Count - 1];
             return true;
         }
 
         public void RestoreScene()
         {
-            CenterPosition = FirstCenter;
-            Camera = FirstCamera;
+            CenterPosition = new Point3D(0, 0, 0);
+            Camera = new Camera(1000, 0, 0, 0);
         }
 
         public void SetFlyEnabled(bool bEnable)
