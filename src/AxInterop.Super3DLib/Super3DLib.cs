@@ -43,7 +43,7 @@ namespace AxSuper3DLib
         #region IDispatch Members
         public AxSuper3D() : base("3a89ea87-5cc7-46b0-98a4-72973291930e")
         {
-            SetAboutBoxDelegate((AboutBoxDelegate)AboutBox);
+            SetAboutBoxDelegate(AboutBox);
         }
         #endregion
         #region IDispatch properties
@@ -831,7 +831,7 @@ namespace AxSuper3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("CreateSoObject", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            object ret = (object)ocx.CreateSoObject(strObjectName);
+            object ret = ocx.CreateSoObject(strObjectName);
             return ret;
         }
         public virtual bool RegisterForRuntime(string strUser, string strCompany, string strSerialNo)
